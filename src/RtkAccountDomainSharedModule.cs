@@ -1,0 +1,8 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Iov.RtkAccount;
+
+public class RtkAccountDomainSharedModule : AbpModule
+{
+
+}
