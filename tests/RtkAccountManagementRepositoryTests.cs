@@ -4,50 +4,64 @@ using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp;
+using Volo.Abp.Modularity;
 using Xunit;
 using Zalvotia.Iov.RtkAccount.Accounts;
 using Zalvotia.Iov.RtkAccount.EntityFrameworkCore;
 
 namespace Zalvotia.Iov.RtkAccount.Tests;
 
-public class RtkAccountManagementRepositoryTests
+[DependsOn(typeof(RtkAccountDomainModule))]
+public class RtkAccountTestModule : AbpModule
 {
-    [Fact]
-    public async Task GetOrBindAsync_returns_the_bound_account_else_binds_a_free_one_and_skips_soft_deleted_ones()
+    public override void ConfigureServices(ServiceConfigurationContext context)
     {
         var connection = new SqliteConnection("Data Source=:memory:");
         connection.Open();
-        using var app = await AbpApplicationFactory.CreateAsync<RtkAccountDomainModule>(options =>
-            options.Services.AddDbContext<RtkAccountDbContext>(builder => builder.UseSqlite(connection)));
-        await app.InitializeAsync();
+        context.Services.AddDbContext<RtkAccountDbContext>(options => options.UseSqlite(connection));
+    }
+}
+
+public class RtkAccountManagementRepositoryTests
+{
+    private readonly IAbpApplicationWithInternalServiceProvider _app = AbpApplicationFactory.Create<RtkAccountTestModule>();
+
+    [Fact]
+    public async Task GetOrBindAsync_returns_the_bound_account_or_binds_a_free_one()
+    {
         var bound = Account("dev-1");
-        using (var scope = app.ServiceProvider.CreateScope())
-        {
-            var dbContext = scope.ServiceProvider.GetRequiredService<RtkAccountDbContext>();
-            await dbContext.Database.EnsureCreatedAsync();
-            dbContext.RtkAccountManagements.AddRange(bound, Account(null), Account(""), Account(null, true), Account("dev-5", true));
-            await dbContext.SaveChangesAsync();
-        }
-        var repository = app.ServiceProvider.GetRequiredService<IRtkAccountManagementRepository>();
+        var repository = Start(bound, Account(null), Account(""));
 
-        var first = await repository.GetOrBindAsync("dev-1");
-        Assert.Equal((bound.Id, DateTime.MinValue), (first.Id, first.BindTime));
-        var second = await repository.GetOrBindAsync("dev-2");
-        Assert.NotEqual(second.Id, (await repository.GetOrBindAsync("dev-3")).Id);
+        Assert.Equal(bound.Id, (await repository.GetOrBindAsync("dev-1")).Id);
+        await repository.GetOrBindAsync("dev-2");
+        await repository.GetOrBindAsync("dev-3");
         Assert.Null(await repository.GetOrBindAsync("dev-4"));
-        Assert.Null(await repository.GetOrBindAsync("dev-5"));
 
-        using (var scope = app.ServiceProvider.CreateScope())
-        {
-            var accounts = scope.ServiceProvider.GetRequiredService<RtkAccountDbContext>().RtkAccountManagements;
-            var saved = await accounts.FindAsync(second.Id);
-            Assert.Equal("dev-2", saved.DeviceNo);
-            Assert.NotEqual(DateTime.MinValue, saved.BindTime);
-            Assert.Equal("IovRtkAccountManagements", accounts.EntityType.GetTableName());
-        }
-        await app.ShutdownAsync();
+        Assert.Equal(2, await NewDbContext().RtkAccountManagements.FromSqlRaw("SELECT * FROM IovRtkAccountManagements")
+            .CountAsync(x => x.BindTime > DateTime.MinValue));
+        await _app.ShutdownAsync();
     }
 
+    [Fact]
+    public async Task GetOrBindAsync_skips_soft_deleted_accounts()
+    {
+        var repository = Start(Account("dev-1", true), Account(null, true));
+
+        Assert.Null(await repository.GetOrBindAsync("dev-1"));
+    }
+
+    private IRtkAccountManagementRepository Start(params RtkAccountManagement[] accounts)
+    {
+        _app.Initialize();
+        var dbContext = NewDbContext();
+        dbContext.Database.EnsureCreated();
+        dbContext.AddRange(accounts);
+        dbContext.SaveChanges();
+        return _app.ServiceProvider.GetRequiredService<IRtkAccountManagementRepository>();
+    }
+
+    private RtkAccountDbContext NewDbContext() => _app.ServiceProvider.CreateScope().ServiceProvider.GetRequiredService<RtkAccountDbContext>();
+
     private static RtkAccountManagement Account(string deviceNo, bool isDeleted = false) =>
-        new(Guid.NewGuid(), "qx", "caster", 2101, "mount", "user", "pass", DateTime.MaxValue, deviceNo, DateTime.MinValue, 1) { IsDeleted = isDeleted };
+        new(Guid.NewGuid(), null, null, 0, null, null, null, default, deviceNo, default, 0) { IsDeleted = isDeleted };
 }

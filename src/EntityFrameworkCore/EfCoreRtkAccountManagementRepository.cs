@@ -10,13 +10,9 @@ public class EfCoreRtkAccountManagementRepository(RtkAccountDbContext dbContext)
 {
     public async Task<RtkAccountManagement> GetOrBindAsync(string deviceNo)
     {
-        var account = await dbContext.RtkAccountManagements.FirstOrDefaultAsync(x => x.DeviceNo == deviceNo);
-        if (account != null)
-        {
-            return account;
-        }
-        account = await dbContext.RtkAccountManagements.FirstOrDefaultAsync(x => string.IsNullOrEmpty(x.DeviceNo));
-        if (account != null)
+        var account = await dbContext.RtkAccountManagements.FirstOrDefaultAsync(x => x.DeviceNo == deviceNo)
+            ?? await dbContext.RtkAccountManagements.FirstOrDefaultAsync(x => string.IsNullOrEmpty(x.DeviceNo));
+        if (account != null && account.DeviceNo != deviceNo)
         {
             account.DeviceNo = deviceNo;
             account.BindTime = DateTime.Now;
