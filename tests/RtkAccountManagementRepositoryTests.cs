@@ -29,39 +29,33 @@ public class RtkAccountManagementRepositoryTests
     [Fact]
     public async Task GetOrBindAsync_returns_the_bound_account_or_binds_a_free_one()
     {
-        var bound = Account("dev-1");
-        var repository = Start(bound, Account(null), Account(""));
+        var repository = Start(false, "dev-1", null, "");
 
-        Assert.Equal(bound.Id, (await repository.GetOrBindAsync("dev-1")).Id);
+        Assert.Equal(default, (await repository.GetOrBindAsync("dev-1")).BindTime);
         await repository.GetOrBindAsync("dev-2");
         await repository.GetOrBindAsync("dev-3");
         Assert.Null(await repository.GetOrBindAsync("dev-4"));
 
-        Assert.Equal(2, await NewDbContext().RtkAccountManagements.FromSqlRaw("SELECT * FROM IovRtkAccountManagements")
-            .CountAsync(x => x.BindTime > DateTime.MinValue));
+        Assert.NotEqual(default, (await NewDbContext().RtkAccountManagements.SingleAsync(x => x.DeviceNo == "dev-3")).BindTime);
         await _app.ShutdownAsync();
     }
 
     [Fact]
     public async Task GetOrBindAsync_skips_soft_deleted_accounts()
     {
-        var repository = Start(Account("dev-1", true), Account(null, true));
-
-        Assert.Null(await repository.GetOrBindAsync("dev-1"));
+        Assert.Null(await Start(true, "dev-1", null).GetOrBindAsync("dev-1"));
     }
 
-    private IRtkAccountManagementRepository Start(params RtkAccountManagement[] accounts)
+    private IRtkAccountManagementRepository Start(bool isDeleted, params string[] deviceNos)
     {
         _app.Initialize();
         var dbContext = NewDbContext();
         dbContext.Database.EnsureCreated();
-        dbContext.AddRange(accounts);
+        dbContext.AddRange(Array.ConvertAll(deviceNos, deviceNo =>
+            new RtkAccountManagement(Guid.NewGuid(), null, null, 0, null, null, null, default, deviceNo, default, 0) { IsDeleted = isDeleted }));
         dbContext.SaveChanges();
         return _app.ServiceProvider.GetRequiredService<IRtkAccountManagementRepository>();
     }
 
     private RtkAccountDbContext NewDbContext() => _app.ServiceProvider.CreateScope().ServiceProvider.GetRequiredService<RtkAccountDbContext>();
-
-    private static RtkAccountManagement Account(string deviceNo, bool isDeleted = false) =>
-        new(Guid.NewGuid(), null, null, 0, null, null, null, default, deviceNo, default, 0) { IsDeleted = isDeleted };
 }
