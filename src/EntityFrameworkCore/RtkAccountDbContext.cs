@@ -9,10 +9,7 @@ public class RtkAccountDbContext(DbContextOptions<RtkAccountDbContext> options) 
 
     protected override void OnModelCreating(ModelBuilder builder)
     {
-        builder.Entity<RtkAccountManagement>(b =>
-        {
-            b.ToTable(RtkAccountDbProperties.DbTablePrefix + "RtkAccountManagements", RtkAccountDbProperties.DbSchema);
-            b.HasQueryFilter(x => !x.IsDeleted);
-        });
+        builder.Entity<RtkAccountManagement>().HasQueryFilter(x => !x.IsDeleted)
+            .ToTable(RtkAccountDbProperties.DbTablePrefix + "RtkAccountManagements", RtkAccountDbProperties.DbSchema);
     }
 }
