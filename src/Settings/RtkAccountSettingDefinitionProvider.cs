@@ -1,4 +1,3 @@
-using Zalvotia.Iov.RtkAccount.Settings;
 using Volo.Abp.Settings;
 
 namespace Zalvotia.Iov.RtkAccount.Settings;
